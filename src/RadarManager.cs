@@ -46,8 +46,7 @@ public class RadarManager : MonoBehaviour {
     }
 
     void AddToTargeted(Vector3 pos, GameObject go) {
-        // Dictionary.Add throws on a key already present.
-        targets.Add(HashableInt(pos), go);
+        targets[HashableInt(pos)] = go;
     }
     public void RemoveFromTargeted(Vector3 pos) {
         targets.Remove(HashableInt(pos));
