@@ -19,7 +19,7 @@ public class RadarManager : MonoBehaviour {
     }
 
     public void ManagePointers(Transform trans) {
-        if (!targets.ContainsKey(HashableInt(trans.position)))
+        if (!targets.ContainsKey(PositionKey(trans.position)))
         {
             // check distance
             float dist = Vector3.Distance(this.transform.position, trans.position);
@@ -46,14 +46,14 @@ public class RadarManager : MonoBehaviour {
     }
 
     void AddToTargeted(Vector3 pos, GameObject go) {
-        targets[HashableInt(pos)] = go;
+        targets[PositionKey(pos)] = go;
     }
     public void RemoveFromTargeted(Vector3 pos) {
-        targets.Remove(HashableInt(pos));
+        targets.Remove(PositionKey(pos));
     }
 
     // used to hash this vector3 to a uniq string for the dictionary of targets
-    string HashableInt(Vector3 vector) {
+    string PositionKey(Vector3 vector) {
     string xstring = vector.x.ToString("F2");
     string ystring = vector.y.ToString("F2");
     string zstring = vector.z.ToString("F2");
