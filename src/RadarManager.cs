@@ -31,7 +31,7 @@ public class RadarManager : MonoBehaviour {
         }
     }
 
-    void MakePointer(Transform trans, bool BlackHole=false) {
+    void MakePointer(Transform trans, bool isBlackHole=false) {
         // make pointer
         GameObject go = Instantiate(pointer);
 		go.GetComponent<Pointer>().SetTarget(trans);
@@ -40,7 +40,7 @@ public class RadarManager : MonoBehaviour {
 		// Parent first, so this zero is the radar's own position.
 		go.transform.localPosition = new Vector3(0, 0, 0);
 		AddToTargeted(trans.position, trans.gameObject);
-		if (BlackHole) {
+		if (isBlackHole) {
 			go.GetComponent<Pointer>().isBlackHolePointer = true;
 		}
     }
